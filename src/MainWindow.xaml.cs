@@ -121,11 +121,10 @@ namespace OperateCamera
         private void Camera()
         {
             //创建截图位图
-            var render = new RenderTargetBitmap(725, 524, 120, 120, PixelFormats.Default);
+            var render = new RenderTargetBitmap(Comm.width, Comm.height, 96, 96, PixelFormats.Default);
             //设置要截取的控件
             render.Render(videoSourcePlayer);
-            // Renders at a fixed 725 by 524 pixels at 120 dpi, independent of the current element
-            // size.
+            // Renders the whole video area at its current size, kept in Comm by MainWindow_SizeChanged.
             BitmapEncoder encoder = new JpegBitmapEncoder();
             //添加要截取的控件
             encoder.Frames.Add(BitmapFrame.Create(render));

@@ -92,10 +92,13 @@ namespace OperateCamera
                         this.btnCamera.Content = "重拍";
                     }
                     break;
-                // Throws if nothing is selected, for example when no camera was found.
+                // Does nothing if nothing is selected, for example when no camera was found.
                 case "btnOpen":
                     //如果未打开摄像头，则点击确定，默认打开摄像头
-                    this.videoSourcePlayer.VideoCaptureSource = this.combDevice.SelectedItem.ToString();
+                    if (this.combDevice.SelectedItem != null)
+                    {
+                        this.videoSourcePlayer.VideoCaptureSource = this.combDevice.SelectedItem.ToString();
+                    }
                     break;
                 case "btnRefresh":
                     //相机被占用的话刷新一下重新获取相机数据

@@ -18,7 +18,7 @@ namespace OperateCamera
         {
             InitializeComponent();
             border.Background.Opacity = 0.5;
-            this.SizeChanged += new SizeChangedEventHandler(MainWindow_SizeChanged);
+            this.SizeChanged += MainWindow_SizeChanged;
             // Runs during construction, so the device list is filled before the window is first
             // shown.
             this.initCamera();
@@ -69,8 +69,7 @@ namespace OperateCamera
         private void Button_Click(object sender, RoutedEventArgs e)
         {
             var button = sender as Button;
-            string _name = button.Name.ToString();
-            switch (_name)
+            switch (button.Name)
             {
                 // One button toggles between capturing and resuming, keyed on its own caption
                 // text.

@@ -135,13 +135,13 @@ namespace OperateCamera
             //获取图片要保存的路径和名称
             string imgName = Comm.GetImagePath() + @"\iboard.jpg";
             //判断文件是否存在，如果存在则删除掉
-            if (System.IO.File.Exists(imgName))
+            if (File.Exists(imgName))
             {
                 // Every capture overwrites the same iboard.jpg, so only the latest photo is kept.
-                System.IO.File.Delete(imgName);
+                File.Delete(imgName);
             }
             //创建一个新文件（可以在文件已存在时删除，并重新创建文件）
-            using (Stream stream = System.IO.File.Create(imgName))
+            using (Stream stream = File.Create(imgName))
             {
                 //将截图数据添加到文件中
                 encoder.Save(stream);
